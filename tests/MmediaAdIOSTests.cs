@@ -71,7 +71,7 @@ public class MmediaAdIOSTests
 	{
 		MmediaAdIOS ads = MmediaAdIOS.Instance();
 		ads.LoadBannerAd(1, 2, 10, 20, true);
-		ads.LoadBannerAd(0, 30, 40);
+		ads.LoadBannerAd(0, 30, 40, true);
 		ads.RefreshBannerAd();
 		ads.ShowBannerAd();
 		ads.HideBannerAd();
@@ -79,7 +79,7 @@ public class MmediaAdIOSTests
 		ads.DestroyBannerAd();
 		Assert.Equal(
 			"_em_MmediaAd_LoadBannerAd(1, 2, 10, 20, 1)\n" +
-			"_em_MmediaAd_LoadBannerAdAbs(0, 30, 40, 0)\n" +
+			"_em_MmediaAd_LoadBannerAdAbs(0, 30, 40, 1)\n" +
 			"_em_MmediaAd_RefreshBannerAd()\n" +
 			"_em_MmediaAd_ShowBannerAd()\n" +
 			"_em_MmediaAd_HideBannerAd()\n" +
